@@ -1,0 +1,164 @@
+namespace AlleFen.CameraControlLibrary
+{
+    using b;
+    using System;
+    using System.Runtime.CompilerServices;
+    using System.Runtime.InteropServices;
+
+    public partial class CameraManagerW : IDisposable
+    {
+        private unsafe CameraManager* m_this;
+
+        public unsafe CameraManagerW()
+        {
+            this.m_this = null;
+            int num = Module1.CoInitialize(null);
+            if (num == 0)
+            {
+                CameraManager* managerPtr;
+                CameraManager* managerPtr5 = (CameraManager*) Module1.@new(0xf8UL);
+                bool constructed = false;
+                try
+                {
+                    managerPtr = (managerPtr5 != null) ? Module1.apw(managerPtr5) : null;
+                    constructed = true;
+                }
+                finally
+                {
+                    if (!constructed)
+                    {
+                        Module1.___CxxCallUnwindDelDtor((delegate*<void*, void>) (&Module1.ahn), (void*) managerPtr5);
+                    }
+                }
+                this.m_this = managerPtr;
+            }
+            else if (num >= 0)
+            {
+                CameraManager* managerPtr6;
+                CameraManager* managerPtr11 = (CameraManager*) Module1.@new(0xf8UL);
+                bool constructed = false;
+                try
+                {
+                    managerPtr6 = (managerPtr11 != null) ? Module1.apw(managerPtr11) : null;
+                    constructed = true;
+                }
+                finally
+                {
+                    if (!constructed)
+                    {
+                        Module1.___CxxCallUnwindDelDtor((delegate*<void*, void>) (&Module1.ahn), (void*) managerPtr11);
+                    }
+                }
+                this.m_this = managerPtr6;
+            }
+        }
+
+        [return: MarshalAs(UnmanagedType.U1)]
+        public unsafe bool Initialize(int hWnd)
+        {
+            if (this.m_this == null)
+            {
+                return false;
+            }
+            Module1.AfxWinInit(Module1.GetModuleHandleA(null), null, Module1.GetCommandLineA(), 0);
+            return Module1.apv(this.m_this, (long) hWnd) == 1;
+        }
+
+        public unsafe void Terminate()
+        {
+            CameraManager* managerPtr = this.m_this;
+            if (managerPtr != null)
+            {
+                Module1.apu(managerPtr);
+            }
+        }
+
+        public unsafe int Connect(uint uiTimeout)
+        {
+            CameraManager* managerPtr = this.m_this;
+            return ((managerPtr != null) ? Module1.apt(managerPtr, uiTimeout) : -99);
+        }
+
+        [return: MarshalAs(UnmanagedType.U1)]
+        public unsafe bool LiveView([MarshalAs(UnmanagedType.U1)] bool bStartFlag)
+        {
+            CameraManager* managerPtr = this.m_this;
+            if (managerPtr == null)
+            {
+                return false;
+            }
+            return Module1.apr(managerPtr, bStartFlag ? 1 : 0) == 1;
+        }
+
+        [return: MarshalAs(UnmanagedType.U1)]
+        public unsafe bool SetCameraMode([MarshalAs(UnmanagedType.U1)] bool bCameraMode)
+        {
+            int num;
+            CameraManager* managerPtr = this.m_this;
+            if (managerPtr == null)
+            {
+                return false;
+            }
+            if (bCameraMode)
+            {
+                num = 1;
+            }
+            else
+            {
+                num = 0;
+            }
+            return Module1.apj(managerPtr, num) == 1;
+        }
+
+        [return: MarshalAs(UnmanagedType.U1)]
+        public unsafe bool SetRecordingMedia(int mediaType)
+        {
+            CameraManager* managerPtr = this.m_this;
+            return ((managerPtr == null) ? false : (Module1.api(managerPtr, mediaType) == 1));
+        }
+
+        public unsafe void SetAddItemCallback(AddImageDelegte pFunc)
+        {
+            if (this.m_this != null)
+            {
+                void* delegateForFunctionPointer = Marshal.GetFunctionPointerForDelegate((Delegate) pFunc).ToPointer();
+                CameraManager* managerPtr = this.m_this;
+                Module1.apf(managerPtr, delegateForFunctionPointer);
+            }
+        }
+
+        public unsafe void SetConnectedCallback(CameraDeviceDelegte pFunc)
+        {
+            if (this.m_this != null)
+            {
+                void* delegateForFunctionPointer = Marshal.GetFunctionPointerForDelegate((Delegate) pFunc).ToPointer();
+                CameraManager* managerPtr = this.m_this;
+                Module1.ape(managerPtr, delegateForFunctionPointer);
+            }
+        }
+
+        public unsafe void SetDisConnectedCallback(CameraDeviceDelegte pFunc)
+        {
+            if (this.m_this != null)
+            {
+                void* delegateForFunctionPointer = Marshal.GetFunctionPointerForDelegate((Delegate) pFunc).ToPointer();
+                CameraManager* managerPtr = this.m_this;
+                Module1.apd(managerPtr, delegateForFunctionPointer);
+            }
+        }
+
+        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+        {
+            if (A_0)
+            {
+                this.apy();
+            }
+        }
+
+        public void Dispose()
+        {
+            this.Dispose(true);
+            GC.SuppressFinalize(this);
+        }
+    }
+}

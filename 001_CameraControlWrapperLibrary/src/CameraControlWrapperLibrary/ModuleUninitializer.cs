@@ -1,0 +1,86 @@
+namespace b
+{
+    using System;
+    using System.Collections;
+    using System.Runtime.CompilerServices;
+    using System.Runtime.ConstrainedExecution;
+    using System.Security;
+    using System.Threading;
+
+    internal class ModuleUninitializer : Stack
+    {
+        private static object @lock;
+        internal static ModuleUninitializer _ModuleUninitializer;
+
+        [SecuritySafeCritical]
+        internal void AddHandler(EventHandler handler)
+        {
+            bool lockTaken = false;
+            RuntimeHelpers.PrepareConstrainedRegions();
+            try
+            {
+                RuntimeHelpers.PrepareConstrainedRegions();
+                Monitor.Enter(@lock, ref lockTaken);
+                RuntimeHelpers.PrepareDelegate(handler);
+                base.Push(handler);
+            }
+            finally
+            {
+                if (lockTaken)
+                {
+                    Monitor.Exit(@lock);
+                }
+            }
+        }
+
+        [SecurityCritical]
+        static ModuleUninitializer()
+        {
+            ModuleUninitializer.@lock = new object();
+            ModuleUninitializer._ModuleUninitializer = new ModuleUninitializer();
+        }
+
+        [SecuritySafeCritical]
+        private ModuleUninitializer()
+        {
+            EventHandler handler = new EventHandler(this.SingletonDomainUnload);
+            AppDomain.CurrentDomain.DomainUnload += handler;
+            AppDomain.CurrentDomain.ProcessExit += handler;
+        }
+
+        [SecurityCritical, PrePrepareMethod]
+        private void SingletonDomainUnload(object source, EventArgs arguments)
+        {
+            bool lockTaken = false;
+            RuntimeHelpers.PrepareConstrainedRegions();
+            try
+            {
+                RuntimeHelpers.PrepareConstrainedRegions();
+                Monitor.Enter(@lock, ref lockTaken);
+                IEnumerator enumerator = base.GetEnumerator();
+                try
+                {
+                    while (enumerator.MoveNext())
+                    {
+                        ((EventHandler) enumerator.Current)(source, arguments);
+                    }
+                }
+                finally
+                {
+                    IDisposable disposable = enumerator as IDisposable;
+                    if (disposable != null)
+                    {
+                        disposable.Dispose();
+                    }
+                }
+            }
+            finally
+            {
+                if (lockTaken)
+                {
+                    Monitor.Exit(@lock);
+                }
+            }
+        }
+    }
+}

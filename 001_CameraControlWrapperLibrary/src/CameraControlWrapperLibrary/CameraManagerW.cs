@@ -2,6 +2,7 @@ namespace AlleFen.CameraControlLibrary
 {
     using b;
     using System;
+    using System.Collections;
     using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
 
@@ -144,6 +145,100 @@ namespace AlleFen.CameraControlLibrary
                 void* delegateForFunctionPointer = Marshal.GetFunctionPointerForDelegate((Delegate) pFunc).ToPointer();
                 CameraManager* managerPtr = this.m_this;
                 Module1.apd(managerPtr, delegateForFunctionPointer);
+            }
+        }
+
+        public unsafe void DisConnect(string deviceID)
+        {
+            CameraManager* managerPtr = this.m_this;
+            if (managerPtr != null)
+            {
+                Module1.aps(managerPtr, deviceID);
+            }
+        }
+
+        [return: MarshalAs(UnmanagedType.U1)]
+        public unsafe bool GetDeviceNames(ArrayList deviceNames, ArrayList deviceIDs)
+        {
+            CameraManager* managerPtr = this.m_this;
+            return ((managerPtr == null) ? false : (Module1.apq(managerPtr, deviceNames, deviceIDs) == 1));
+        }
+
+        [return: MarshalAs(UnmanagedType.U1)]
+        public unsafe bool InquireSRFEnable(string deviceID)
+        {
+            CameraManager* managerPtr = this.m_this;
+            return ((managerPtr == null) ? false : (Module1.apg(managerPtr, deviceID) == 1));
+        }
+
+        public unsafe string GetModelName(string deviceID)
+        {
+            CameraManager* managerPtr = this.m_this;
+            return ((managerPtr == null) ? null : Module1.apc(managerPtr, deviceID));
+        }
+
+        public unsafe string GetImageComment(string deviceID)
+        {
+            CameraManager* managerPtr = this.m_this;
+            return ((managerPtr == null) ? null : Module1.apb(managerPtr, deviceID));
+        }
+
+        [return: MarshalAs(UnmanagedType.U1)]
+        public unsafe bool TakePicture(string deviceID)
+        {
+            CameraManager* managerPtr = this.m_this;
+            return ((managerPtr == null) ? false : (Module1.app(managerPtr, deviceID) == 1));
+        }
+
+        [return: MarshalAs(UnmanagedType.U1)]
+        public unsafe bool WsAuthenticate(string deviceID, string password)
+        {
+            CameraManager* managerPtr = this.m_this;
+            return ((managerPtr == null) ? false : (Module1.apo(managerPtr, deviceID, password) == 1));
+        }
+
+        [return: MarshalAs(UnmanagedType.U1)]
+        public unsafe bool WsGetResponderCfg(string deviceID, ref MSTRUCT_WS_RESPONDER_CFG responderCfg)
+        {
+            CameraManager* managerPtr = this.m_this;
+            return ((managerPtr == null) ? false : (Module1.apn(managerPtr, deviceID, ref responderCfg) == 1));
+        }
+
+        [return: MarshalAs(UnmanagedType.U1)]
+        public unsafe bool WsGetProfile(string deviceID, uint index, ref MSTRUCT_WS_PROFILE profile)
+        {
+            CameraManager* managerPtr = this.m_this;
+            return ((managerPtr == null) ? false : (Module1.apm(managerPtr, deviceID, index, ref profile) == 1));
+        }
+
+        [return: MarshalAs(UnmanagedType.U1)]
+        public unsafe bool WsSetProfile(string deviceID, MSTRUCT_WS_PROFILE profile, uint index, uint insertFlag)
+        {
+            CameraManager* managerPtr = this.m_this;
+            return ((managerPtr == null) ? false : (Module1.apl(managerPtr, deviceID, profile, index, insertFlag) == 1));
+        }
+
+        [return: MarshalAs(UnmanagedType.U1)]
+        public unsafe bool WsSetProfileMode(string deviceID, uint mode)
+        {
+            CameraManager* managerPtr = this.m_this;
+            return ((managerPtr == null) ? false : (Module1.apk(managerPtr, deviceID, mode) == 1));
+        }
+
+        [return: MarshalAs(UnmanagedType.U1)]
+        public unsafe bool WsDeleteProfile(string deviceID, uint index)
+        {
+            CameraManager* managerPtr = this.m_this;
+            return ((managerPtr == null) ? false : (Module1.aph(managerPtr, deviceID, index) == 1));
+        }
+
+        private unsafe void apy()
+        {
+            CameraManager* managerPtr = this.m_this;
+            if (managerPtr != null)
+            {
+                Module1.ahn((void*) managerPtr);
+                this.m_this = null;
             }
         }
 

@@ -255,6 +255,7 @@ namespace WTU_Field
                 if (controlTread != null && controlTread.IsAlive)
                 {
                     controlTread.Abort();
+                    controlTask.Dispose();
                     controlTask = null;
                     controlTread = null;
                 }
@@ -622,8 +623,8 @@ namespace WTU_Field
             this.textBoxSSID.Text = profile.strWvSSID;
 
             // 認証方式
-            this.comboBoxAuth.SelectedValue = profile.bWvLanAuthType;
-            this.comboBoxEncrypt.SelectedValue = profile.bWvLanEncryptionMode;
+            this.comboBoxAuth.SelectedValue = (uint)profile.bWvLanAuthType;
+            this.comboBoxEncrypt.SelectedValue = (uint)profile.bWvLanEncryptionMode;
             profile.strWvSSID = this.textBoxSSID.Text.Trim();
 
             // 暗号化キー

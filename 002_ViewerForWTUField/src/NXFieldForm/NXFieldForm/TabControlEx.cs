@@ -1,9 +1,9 @@
 using System.ComponentModel;
 using System.Windows.Forms;
 
-namespace WTU_Field
+namespace CommonLibrary
 {
-    public class TabControlEx : UserControl
+    public class TabControlEx : TabControl
     {
         private IContainer components;
 
@@ -24,7 +24,6 @@ namespace WTU_Field
         private void InitializeComponent()
         {
             components = new Container();
-            this.AutoScaleMode = AutoScaleMode.Font;
         }
     }
 

@@ -1,0 +1,442 @@
+// Stand-in for the native half of the camera library, which is not in the sources: the C++ CameraManager
+// that drives the camera, and the Win32/COM/MFC calls around it, all reached through Module1.
+// It simulates cameras. The folder named by the environment variable NXFIELD_CAMERA_DIR is the camera port:
+// each file in it is one attached camera, its file name the device ID, its lines model=..., comment=...,
+// srf=1 or srf=0 and, optionally, password=... Without the variable no camera is ever attached.
+// A camera keeps its wireless-transmitter profiles in memory while the program runs.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Runtime.InteropServices;
+using System.Threading;
+using AlleFen.CameraControlLibrary;
+
+[StructLayout(LayoutKind.Sequential, Size = 248)]
+internal struct CameraManager
+{
+    internal IntPtr state;
+}
+
+internal static unsafe class Module1
+{
+    private const int MaxProfiles = 9;
+
+    private class Manager
+    {
+        internal SynchronizationContext context;
+        internal Timer timer;
+        internal HashSet<string> attached = new HashSet<string>();
+        internal SortedSet<string> sessions = new SortedSet<string>();
+        internal IntPtr addImage, connected, disconnected;
+        internal int liveView, cameraMode, recordingMedia;
+    }
+
+    private class Camera
+    {
+        internal List<MSTRUCT_WS_PROFILE> profiles = new List<MSTRUCT_WS_PROFILE>();
+        internal uint profileMode;
+        internal int pictures;
+    }
+
+    private static readonly Dictionary<string, Camera> cameras = new Dictionary<string, Camera>();
+
+    // Win32 / COM / MFC
+    internal static int CoInitialize(void* reserved)
+    {
+        return 0;
+    }
+
+    internal static void* GetModuleHandleA(sbyte* moduleName)
+    {
+        return null;
+    }
+
+    internal static sbyte* GetCommandLineA()
+    {
+        return null;
+    }
+
+    internal static int AfxWinInit(void* instance, void* prevInstance, sbyte* cmdLine, int cmdShow)
+    {
+        return 1;
+    }
+
+    internal static void* @new(ulong size)
+    {
+        return Marshal.AllocHGlobal((IntPtr)(long)size).ToPointer();
+    }
+
+    internal static void ___CxxCallUnwindDelDtor(delegate*<void*, void> dtor, void* obj)
+    {
+        dtor(obj);
+    }
+
+    // CameraManager::CameraManager
+    internal static CameraManager* apw(CameraManager* p)
+    {
+        p->state = GCHandle.ToIntPtr(GCHandle.Alloc(new Manager()));
+        return p;
+    }
+
+    // delete CameraManager
+    internal static void ahn(void* p)
+    {
+        CameraManager* managerPtr = (CameraManager*)p;
+        apu(managerPtr);
+        GCHandle.FromIntPtr(managerPtr->state).Free();
+        Marshal.FreeHGlobal((IntPtr)p);
+    }
+
+    // Initialize: callbacks reach the caller through the context of the thread that called it
+    internal static int apv(CameraManager* p, long hWnd)
+    {
+        Manager m = Get(p);
+        lock (m)
+        {
+            m.context = SynchronizationContext.Current ?? new SynchronizationContext();
+            m.attached = new HashSet<string>(AttachedCameras());
+            if (CameraDir() != null)
+            {
+                m.timer = new Timer(Watch, m, 200, 200);
+            }
+        }
+        return 1;
+    }
+
+    // Terminate
+    internal static void apu(CameraManager* p)
+    {
+        Manager m = Get(p);
+        lock (m)
+        {
+            if (m.timer != null)
+            {
+                m.timer.Dispose();
+                m.timer = null;
+            }
+            m.sessions.Clear();
+        }
+    }
+
+    // Connect
+    internal static int apt(CameraManager* p, uint timeout)
+    {
+        Manager m = Get(p);
+        lock (m)
+        {
+            m.sessions.UnionWith(AttachedCameras());
+            return (m.sessions.Count > 0) ? 0 : -1;
+        }
+    }
+
+    // DisConnect
+    internal static void aps(CameraManager* p, string deviceID)
+    {
+        Manager m = Get(p);
+        lock (m)
+        {
+            m.sessions.Remove(deviceID);
+        }
+    }
+
+    // GetDeviceNames
+    internal static int apq(CameraManager* p, ArrayList names, ArrayList deviceIDs)
+    {
+        Manager m = Get(p);
+        lock (m)
+        {
+            foreach (string deviceID in m.sessions)
+            {
+                names.Add(Read(deviceID, "model"));
+                deviceIDs.Add(deviceID);
+            }
+        }
+        return 1;
+    }
+
+    // InquireSRFEnable
+    internal static int apg(CameraManager* p, string deviceID)
+    {
+        return (IsOpen(p, deviceID) && Read(deviceID, "srf") == "1") ? 1 : 0;
+    }
+
+    // GetModelName
+    internal static string apc(CameraManager* p, string deviceID)
+    {
+        return IsOpen(p, deviceID) ? Read(deviceID, "model") : null;
+    }
+
+    // GetImageComment
+    internal static string apb(CameraManager* p, string deviceID)
+    {
+        return IsOpen(p, deviceID) ? Read(deviceID, "comment") : null;
+    }
+
+    // TakePicture: writes a placeholder file for the shot
+    internal static int app(CameraManager* p, string deviceID)
+    {
+        if (!IsOpen(p, deviceID))
+        {
+            return 0;
+        }
+        int number;
+        lock (cameras)
+        {
+            number = ++CameraOf(deviceID).pictures;
+        }
+        string imageName = string.Format("{0}_{1:D4}.JPG", deviceID, number);
+        string imagePath = Path.Combine(Path.GetTempPath(), imageName);
+        File.WriteAllBytes(imagePath, new byte[0]);
+        Manager m = Get(p);
+        if (m.addImage != IntPtr.Zero)
+        {
+            AddImageDelegte func = Marshal.GetDelegateForFunctionPointer<AddImageDelegte>(m.addImage);
+            m.context.Post(_ => func(imageName, imagePath), null);
+        }
+        return 1;
+    }
+
+    // LiveView
+    internal static int apr(CameraManager* p, int startFlag)
+    {
+        return Record(p, m => m.liveView = startFlag);
+    }
+
+    // SetCameraMode
+    internal static int apj(CameraManager* p, int cameraMode)
+    {
+        return Record(p, m => m.cameraMode = cameraMode);
+    }
+
+    // SetRecordingMedia
+    internal static int api(CameraManager* p, int mediaType)
+    {
+        return Record(p, m => m.recordingMedia = mediaType);
+    }
+
+    // SetAddItemCallback
+    internal static void apf(CameraManager* p, void* func)
+    {
+        Get(p).addImage = (IntPtr)func;
+    }
+
+    // SetConnectedCallback
+    internal static void ape(CameraManager* p, void* func)
+    {
+        Get(p).connected = (IntPtr)func;
+    }
+
+    // SetDisConnectedCallback
+    internal static void apd(CameraManager* p, void* func)
+    {
+        Get(p).disconnected = (IntPtr)func;
+    }
+
+    // WsAuthenticate
+    internal static int apo(CameraManager* p, string deviceID, string password)
+    {
+        return (IsOpen(p, deviceID) && (Read(deviceID, "password") ?? "") == password) ? 1 : 0;
+    }
+
+    // WsGetResponderCfg
+    internal static int apn(CameraManager* p, string deviceID, ref MSTRUCT_WS_RESPONDER_CFG cfg)
+    {
+        if (!IsOpen(p, deviceID))
+        {
+            return 0;
+        }
+        lock (cameras)
+        {
+            List<MSTRUCT_WS_PROFILE> profiles = CameraOf(deviceID).profiles;
+            cfg.dwNumProfiles = (uint)profiles.Count;
+            cfg.dwMaxNumProfiles = MaxProfiles;
+            cfg.dwActiveProfileIndex = (uint)Math.Max(0, profiles.FindIndex(x => x.bCurrentMode == 1));
+        }
+        cfg.strFriendlyName = Read(deviceID, "model");
+        return 1;
+    }
+
+    // WsGetProfile
+    internal static int apm(CameraManager* p, string deviceID, uint index, ref MSTRUCT_WS_PROFILE profile)
+    {
+        if (!IsOpen(p, deviceID))
+        {
+            return 0;
+        }
+        lock (cameras)
+        {
+            List<MSTRUCT_WS_PROFILE> profiles = CameraOf(deviceID).profiles;
+            if (index >= profiles.Count)
+            {
+                return 0;
+            }
+            profile = profiles[(int)index];
+        }
+        return 1;
+    }
+
+    // WsSetProfile: insertFlag 1 inserts at index, 0 replaces the profile at index
+    internal static int apl(CameraManager* p, string deviceID, MSTRUCT_WS_PROFILE profile, uint index, uint insertFlag)
+    {
+        if (!IsOpen(p, deviceID))
+        {
+            return 0;
+        }
+        lock (cameras)
+        {
+            List<MSTRUCT_WS_PROFILE> profiles = CameraOf(deviceID).profiles;
+            if (insertFlag == 1)
+            {
+                if (profiles.Count >= MaxProfiles || index > profiles.Count)
+                {
+                    return 0;
+                }
+                profiles.Insert((int)index, profile);
+            }
+            else
+            {
+                if (index >= profiles.Count)
+                {
+                    return 0;
+                }
+                profiles[(int)index] = profile;
+            }
+        }
+        return 1;
+    }
+
+    // WsSetProfileMode
+    internal static int apk(CameraManager* p, string deviceID, uint mode)
+    {
+        if (!IsOpen(p, deviceID))
+        {
+            return 0;
+        }
+        lock (cameras)
+        {
+            CameraOf(deviceID).profileMode = mode;
+        }
+        return 1;
+    }
+
+    // WsDeleteProfile
+    internal static int aph(CameraManager* p, string deviceID, uint index)
+    {
+        if (!IsOpen(p, deviceID))
+        {
+            return 0;
+        }
+        lock (cameras)
+        {
+            List<MSTRUCT_WS_PROFILE> profiles = CameraOf(deviceID).profiles;
+            if (index >= profiles.Count)
+            {
+                return 0;
+            }
+            profiles.RemoveAt((int)index);
+        }
+        return 1;
+    }
+
+    private static Manager Get(CameraManager* p)
+    {
+        return (Manager)GCHandle.FromIntPtr(p->state).Target;
+    }
+
+    private static bool IsOpen(CameraManager* p, string deviceID)
+    {
+        Manager m = Get(p);
+        lock (m)
+        {
+            return m.sessions.Contains(deviceID);
+        }
+    }
+
+    private static int Record(CameraManager* p, Action<Manager> record)
+    {
+        Manager m = Get(p);
+        lock (m)
+        {
+            if (m.sessions.Count == 0)
+            {
+                return 0;
+            }
+            record(m);
+            return 1;
+        }
+    }
+
+    private static Camera CameraOf(string deviceID)
+    {
+        Camera camera;
+        if (!cameras.TryGetValue(deviceID, out camera))
+        {
+            camera = new Camera();
+            cameras.Add(deviceID, camera);
+        }
+        return camera;
+    }
+
+    private static string CameraDir()
+    {
+        string dir = Environment.GetEnvironmentVariable("NXFIELD_CAMERA_DIR");
+        return string.IsNullOrEmpty(dir) ? null : dir;
+    }
+
+    private static string[] AttachedCameras()
+    {
+        string dir = CameraDir();
+        if (dir == null || !Directory.Exists(dir))
+        {
+            return new string[0];
+        }
+        return Directory.GetFiles(dir).Select(Path.GetFileName).ToArray();
+    }
+
+    private static string Read(string deviceID, string key)
+    {
+        foreach (string line in File.ReadAllLines(Path.Combine(CameraDir(), deviceID)))
+        {
+            if (line.StartsWith(key + "="))
+            {
+                return line.Substring(key.Length + 1).Trim();
+            }
+        }
+        return null;
+    }
+
+    // a camera file that appears is a camera plugged in, one that goes away a camera pulled out
+    private static void Watch(object state)
+    {
+        Manager m = (Manager)state;
+        lock (m)
+        {
+            if (m.timer == null)
+            {
+                return;
+            }
+            HashSet<string> now = new HashSet<string>(AttachedCameras());
+            foreach (string deviceID in now.Except(m.attached))
+            {
+                Post(m, m.connected, deviceID);
+            }
+            foreach (string deviceID in m.attached.Except(now))
+            {
+                m.sessions.Remove(deviceID);
+                Post(m, m.disconnected, deviceID);
+            }
+            m.attached = now;
+        }
+    }
+
+    private static void Post(Manager m, IntPtr callback, string deviceID)
+    {
+        if (callback != IntPtr.Zero)
+        {
+            CameraDeviceDelegte func = Marshal.GetDelegateForFunctionPointer<CameraDeviceDelegte>(callback);
+            m.context.Post(_ => func(deviceID), null);
+        }
+    }
+}

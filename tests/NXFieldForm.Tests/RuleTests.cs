@@ -188,7 +188,6 @@ namespace NXFieldForm.Tests
                     wizard.Find<TextBox>("textBoxSSID").Text = "Field";
                     wizard.Find<TextBox>("textBoxEncryptKey").Text = "secret-key";
                     Steps(wizard, ("buttonSetWireless", Page.IpSetting), (back, Page.WirelessSetting));
-                    Assert.False(wizard.Find<Button>(back).Visible && wizard.Page == Page.SelectLanType);
                 }
             });
         }

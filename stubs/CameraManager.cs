@@ -177,14 +177,15 @@ internal static unsafe class Module1
     // TakePicture: writes a placeholder file for the shot
     internal static int app(CameraManager* p, string deviceID)
     {
-        if (!IsOpen(p, deviceID))
+        int number = 0;
+        int result = WithCamera(p, deviceID, camera =>
+        {
+            number = ++camera.pictures;
+            return true;
+        });
+        if (result == 0)
         {
             return 0;
-        }
-        int number;
-        lock (cameras)
-        {
-            number = ++CameraOf(deviceID).pictures;
         }
         string imageName = string.Format("{0}_{1:D4}.JPG", deviceID, number);
         string imagePath = Path.Combine(Path.GetTempPath(), imageName);
@@ -243,101 +244,83 @@ internal static unsafe class Module1
     // WsGetResponderCfg
     internal static int apn(CameraManager* p, string deviceID, ref MSTRUCT_WS_RESPONDER_CFG cfg)
     {
-        if (!IsOpen(p, deviceID))
+        MSTRUCT_WS_RESPONDER_CFG answer = cfg;
+        int result = WithCamera(p, deviceID, camera =>
         {
-            return 0;
-        }
-        lock (cameras)
-        {
-            List<MSTRUCT_WS_PROFILE> profiles = CameraOf(deviceID).profiles;
-            cfg.dwNumProfiles = (uint)profiles.Count;
-            cfg.dwMaxNumProfiles = MaxProfiles;
-            cfg.dwActiveProfileIndex = (uint)Math.Max(0, profiles.FindIndex(x => x.bCurrentMode == 1));
-        }
-        cfg.strFriendlyName = Read(deviceID, "model");
-        return 1;
+            answer.dwNumProfiles = (uint)camera.profiles.Count;
+            answer.dwMaxNumProfiles = MaxProfiles;
+            answer.dwActiveProfileIndex = (uint)Math.Max(0, camera.profiles.FindIndex(x => x.bCurrentMode == 1));
+            answer.strFriendlyName = Read(deviceID, "model");
+            return true;
+        });
+        cfg = answer;
+        return result;
     }
 
     // WsGetProfile
     internal static int apm(CameraManager* p, string deviceID, uint index, ref MSTRUCT_WS_PROFILE profile)
     {
-        if (!IsOpen(p, deviceID))
+        MSTRUCT_WS_PROFILE answer = profile;
+        int result = WithCamera(p, deviceID, camera =>
         {
-            return 0;
-        }
-        lock (cameras)
-        {
-            List<MSTRUCT_WS_PROFILE> profiles = CameraOf(deviceID).profiles;
-            if (index >= profiles.Count)
+            if (index >= camera.profiles.Count)
             {
-                return 0;
+                return false;
             }
-            profile = profiles[(int)index];
-        }
-        return 1;
+            answer = camera.profiles[(int)index];
+            return true;
+        });
+        profile = answer;
+        return result;
     }
 
     // WsSetProfile: insertFlag 1 inserts at index, 0 replaces the profile at index
     internal static int apl(CameraManager* p, string deviceID, MSTRUCT_WS_PROFILE profile, uint index, uint insertFlag)
     {
-        if (!IsOpen(p, deviceID))
+        return WithCamera(p, deviceID, camera =>
         {
-            return 0;
-        }
-        lock (cameras)
-        {
-            List<MSTRUCT_WS_PROFILE> profiles = CameraOf(deviceID).profiles;
             if (insertFlag == 1)
             {
-                if (profiles.Count >= MaxProfiles || index > profiles.Count)
+                if (camera.profiles.Count >= MaxProfiles || index > camera.profiles.Count)
                 {
-                    return 0;
+                    return false;
                 }
-                profiles.Insert((int)index, profile);
+                camera.profiles.Insert((int)index, profile);
             }
             else
             {
-                if (index >= profiles.Count)
+                if (index >= camera.profiles.Count)
                 {
-                    return 0;
+                    return false;
                 }
-                profiles[(int)index] = profile;
+                camera.profiles[(int)index] = profile;
             }
-        }
-        return 1;
+            return true;
+        });
     }
 
     // WsSetProfileMode
     internal static int apk(CameraManager* p, string deviceID, uint mode)
     {
-        if (!IsOpen(p, deviceID))
+        return WithCamera(p, deviceID, camera =>
         {
-            return 0;
-        }
-        lock (cameras)
-        {
-            CameraOf(deviceID).profileMode = mode;
-        }
-        return 1;
+            camera.profileMode = mode;
+            return true;
+        });
     }
 
     // WsDeleteProfile
     internal static int aph(CameraManager* p, string deviceID, uint index)
     {
-        if (!IsOpen(p, deviceID))
+        return WithCamera(p, deviceID, camera =>
         {
-            return 0;
-        }
-        lock (cameras)
-        {
-            List<MSTRUCT_WS_PROFILE> profiles = CameraOf(deviceID).profiles;
-            if (index >= profiles.Count)
+            if (index >= camera.profiles.Count)
             {
-                return 0;
+                return false;
             }
-            profiles.RemoveAt((int)index);
-        }
-        return 1;
+            camera.profiles.RemoveAt((int)index);
+            return true;
+        });
     }
 
     private static Manager Get(CameraManager* p)
@@ -365,6 +348,19 @@ internal static unsafe class Module1
             }
             record(m);
             return 1;
+        }
+    }
+
+    // a call on a camera needs its session open
+    private static int WithCamera(CameraManager* p, string deviceID, Func<Camera, bool> call)
+    {
+        if (!IsOpen(p, deviceID))
+        {
+            return 0;
+        }
+        lock (cameras)
+        {
+            return call(CameraOf(deviceID)) ? 1 : 0;
         }
     }
 

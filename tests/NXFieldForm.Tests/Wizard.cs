@@ -143,9 +143,10 @@ namespace NXFieldForm.Tests
             using (CameraManagerW camera = new CameraManagerW())
             {
                 Assert.Equal(0, camera.Connect(0));
+                uint index = (uint)CameraProfiles(deviceId).Count;
                 foreach (MSTRUCT_WS_PROFILE profile in profiles)
                 {
-                    Assert.True(camera.WsSetProfile(deviceId, profile, (uint)CameraProfiles(deviceId).Count, 1));
+                    Assert.True(camera.WsSetProfile(deviceId, profile, index++, 1));
                 }
             }
         }

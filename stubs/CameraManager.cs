@@ -3,12 +3,13 @@
 // It simulates cameras. The folder named by the environment variable NXFIELD_CAMERA_DIR is the camera port:
 // each file in it is one attached camera, its file name the device ID, its lines model=..., comment=...,
 // srf=1 or srf=0 and, optionally, password=... Without the variable no camera is ever attached.
-// A camera keeps its wireless-transmitter profiles in memory while the program runs.
+// A camera keeps its wireless-transmitter profiles in its file, one profile=... line each, after those lines.
 using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Runtime.InteropServices;
 using System.Threading;
 using AlleFen.CameraControlLibrary;
@@ -22,6 +23,11 @@ internal struct CameraManager
 internal static unsafe class Module1
 {
     private const int MaxProfiles = 9;
+    private const string ProfileKey = "profile=";
+
+    // the fields of a profile line, in their order of declaration; the pairs of pPairedDict follow them
+    private static readonly FieldInfo[] profileFields = typeof(MSTRUCT_WS_PROFILE).GetFields()
+        .Where(x => x.FieldType != typeof(ValueType[])).OrderBy(x => x.MetadataToken).ToArray();
 
     private class Manager
     {
@@ -35,7 +41,6 @@ internal static unsafe class Module1
 
     private class Camera
     {
-        internal List<MSTRUCT_WS_PROFILE> profiles = new List<MSTRUCT_WS_PROFILE>();
         internal uint profileMode;
         internal int pictures;
     }
@@ -247,9 +252,10 @@ internal static unsafe class Module1
         MSTRUCT_WS_RESPONDER_CFG answer = cfg;
         int result = WithCamera(p, deviceID, camera =>
         {
-            answer.dwNumProfiles = (uint)camera.profiles.Count;
+            List<MSTRUCT_WS_PROFILE> profiles = Profiles(deviceID);
+            answer.dwNumProfiles = (uint)profiles.Count;
             answer.dwMaxNumProfiles = MaxProfiles;
-            answer.dwActiveProfileIndex = (uint)Math.Max(0, camera.profiles.FindIndex(x => x.bCurrentMode == 1));
+            answer.dwActiveProfileIndex = (uint)Math.Max(0, profiles.FindIndex(x => x.bCurrentMode == 1));
             answer.strFriendlyName = Read(deviceID, "model");
             return true;
         });
@@ -263,11 +269,12 @@ internal static unsafe class Module1
         MSTRUCT_WS_PROFILE answer = profile;
         int result = WithCamera(p, deviceID, camera =>
         {
-            if (index >= camera.profiles.Count)
+            List<MSTRUCT_WS_PROFILE> profiles = Profiles(deviceID);
+            if (index >= profiles.Count)
             {
                 return false;
             }
-            answer = camera.profiles[(int)index];
+            answer = profiles[(int)index];
             return true;
         });
         profile = answer;
@@ -279,22 +286,24 @@ internal static unsafe class Module1
     {
         return WithCamera(p, deviceID, camera =>
         {
+            List<MSTRUCT_WS_PROFILE> profiles = Profiles(deviceID);
             if (insertFlag == 1)
             {
-                if (camera.profiles.Count >= MaxProfiles || index > camera.profiles.Count)
+                if (profiles.Count >= MaxProfiles || index > profiles.Count)
                 {
                     return false;
                 }
-                camera.profiles.Insert((int)index, profile);
+                profiles.Insert((int)index, profile);
             }
             else
             {
-                if (index >= camera.profiles.Count)
+                if (index >= profiles.Count)
                 {
                     return false;
                 }
-                camera.profiles[(int)index] = profile;
+                profiles[(int)index] = profile;
             }
+            WriteProfiles(deviceID, profiles);
             return true;
         });
     }
@@ -314,11 +323,13 @@ internal static unsafe class Module1
     {
         return WithCamera(p, deviceID, camera =>
         {
-            if (index >= camera.profiles.Count)
+            List<MSTRUCT_WS_PROFILE> profiles = Profiles(deviceID);
+            if (index >= profiles.Count)
             {
                 return false;
             }
-            camera.profiles.RemoveAt((int)index);
+            profiles.RemoveAt((int)index);
+            WriteProfiles(deviceID, profiles);
             return true;
         });
     }
@@ -401,6 +412,46 @@ internal static unsafe class Module1
             }
         }
         return null;
+    }
+
+    // a profile line: its values separated by commas, each one escaped
+    private static List<MSTRUCT_WS_PROFILE> Profiles(string deviceID)
+    {
+        List<MSTRUCT_WS_PROFILE> profiles = new List<MSTRUCT_WS_PROFILE>();
+        foreach (string line in File.ReadAllLines(Path.Combine(CameraDir(), deviceID)).Where(x => x.StartsWith(ProfileKey)))
+        {
+            string[] values = line.Substring(ProfileKey.Length).Split(',').Select(Uri.UnescapeDataString).ToArray();
+            object profile = new MSTRUCT_WS_PROFILE();
+            for (int i = 0; i < profileFields.Length; i++)
+            {
+                profileFields[i].SetValue(profile, Convert.ChangeType(values[i], profileFields[i].FieldType));
+            }
+            List<ValueType> pairs = new List<ValueType>();
+            for (int i = profileFields.Length; i + 1 < values.Length; i += 2)
+            {
+                pairs.Add(new MSTRUCT_WS_PAIR { byDeviceID = Convert.FromBase64String(values[i]), strFriendlyName = values[i + 1] });
+            }
+            MSTRUCT_WS_PROFILE result = (MSTRUCT_WS_PROFILE)profile;
+            result.pPairedDict = pairs.ToArray();
+            profiles.Add(result);
+        }
+        return profiles;
+    }
+
+    private static void WriteProfiles(string deviceID, List<MSTRUCT_WS_PROFILE> profiles)
+    {
+        string path = Path.Combine(CameraDir(), deviceID);
+        List<string> lines = File.ReadAllLines(path).Where(x => !x.StartsWith(ProfileKey)).ToList();
+        foreach (MSTRUCT_WS_PROFILE profile in profiles)
+        {
+            IEnumerable<object> values = profileFields.Select(x => x.GetValue(profile));
+            foreach (MSTRUCT_WS_PAIR pair in profile.pPairedDict ?? new ValueType[0])
+            {
+                values = values.Concat(new object[] { Convert.ToBase64String(pair.byDeviceID), pair.strFriendlyName });
+            }
+            lines.Add(ProfileKey + string.Join(",", values.Select(x => Uri.EscapeDataString(Convert.ToString(x)))));
+        }
+        File.WriteAllLines(path, lines);
     }
 
     // a camera file that appears is a camera plugged in, one that goes away a camera pulled out

@@ -225,6 +225,24 @@ namespace NXFieldForm.Tests
             return ((ErrorProvider)Field(provider)).GetError(Find<Control>(control));
         }
 
+        /// <summary>
+        /// Starts anew over the camera's file: the file goes to a new camera port under an ID the process has not seen,
+        /// so that the camera brings only what its file keeps, as at a new start of the program.
+        /// </summary>
+        public static Wizard Restart(string deviceId, string lanButton = "buttonWired")
+        {
+            string file = Path.Combine(Environment.GetEnvironmentVariable("NXFIELD_CAMERA_DIR"), deviceId);
+            NewCameraPort();
+            File.Copy(file, Path.Combine(Environment.GetEnvironmentVariable("NXFIELD_CAMERA_DIR"), Plug()), true);
+            return AtOperations(lanButton);
+        }
+
+        /// <summary>The profiles the program read from the camera.</summary>
+        public List<MSTRUCT_WS_PROFILE> Profiles
+        {
+            get { return ((ControlTask)Field("controlTask")).GetDeviceInfo().GetProfiles(); }
+        }
+
         /// <summary>Connects to a new camera and opens the operations page of the LAN type.</summary>
         public static Wizard AtOperations(string lanButton = "buttonWired")
         {

@@ -79,17 +79,20 @@ namespace NXFieldForm.Tests
                     wizard.WaitFor(Page.Finish);
                 }
 
-                MSTRUCT_WS_PROFILE profile = Wizard.CameraProfiles(deviceId).Single();
-                Assert.Equal("GRP1", profile.strProfileName);
-                Assert.Equal(1, profile.bInterface);
-                Assert.Equal(0xC0A8010Au, profile.dwIpAddress);
-                Assert.Equal(24, profile.bSubnetMaskLen);
-                Assert.Equal(0xC0A80101u, profile.dwGatewayIpAddr);
-                Assert.Equal(0x08080404u, profile.dwDnsIpAddr);
-                Assert.Equal(64 | 128, profile.bTcpIpFlag);
-                Assert.Equal(1, profile.bCurrentMode);
-                MSTRUCT_WS_PAIR pair = (MSTRUCT_WS_PAIR)profile.pPairedDict.Single();
-                Assert.Equal(new byte[] { 1, 0, (byte)'G', (byte)'R', (byte)'P', (byte)'1', 0, 0, 0, 0, 0x3c, 0xBE, 0xE1, 0, 0, 0 }, pair.byDeviceID);
+                using (Wizard wizard = Wizard.Restart(deviceId))
+                {
+                    MSTRUCT_WS_PROFILE profile = wizard.Profiles.Single();
+                    Assert.Equal("GRP1", profile.strProfileName);
+                    Assert.Equal(1, profile.bInterface);
+                    Assert.Equal(0xC0A8010Au, profile.dwIpAddress);
+                    Assert.Equal(24, profile.bSubnetMaskLen);
+                    Assert.Equal(0xC0A80101u, profile.dwGatewayIpAddr);
+                    Assert.Equal(0x08080404u, profile.dwDnsIpAddr);
+                    Assert.Equal(64 | 128, profile.bTcpIpFlag);
+                    Assert.Equal(1, profile.bCurrentMode);
+                    MSTRUCT_WS_PAIR pair = (MSTRUCT_WS_PAIR)profile.pPairedDict.Single();
+                    Assert.Equal(new byte[] { 1, 0, (byte)'G', (byte)'R', (byte)'P', (byte)'1', 0, 0, 0, 0, 0x3c, 0xBE, 0xE1, 0, 0, 0 }, pair.byDeviceID);
+                }
 
                 // kept for the group-name list of the next start
                 Configuration config = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None);
@@ -120,14 +123,17 @@ namespace NXFieldForm.Tests
                     wizard.WaitFor(Page.Finish);
                 }
 
-                MSTRUCT_WS_PROFILE profile = Wizard.CameraProfiles(deviceId).Single();
-                Assert.Equal("AIR", profile.strProfileName);
-                Assert.Equal(3, profile.bInterface);
-                Assert.Equal("Field_Net-1", profile.strWvSSID);
-                Assert.Equal(4, profile.bWvLanAuthType);
-                Assert.Equal(4, profile.bWvLanEncryptionMode);
-                Assert.Equal("secret-key", profile.strWvLanEncryptionKey);
-                Assert.Equal(1, profile.bTcpIpFlag);
+                using (Wizard wizard = Wizard.Restart(deviceId, "buttonWireless"))
+                {
+                    MSTRUCT_WS_PROFILE profile = wizard.Profiles.Single();
+                    Assert.Equal("AIR", profile.strProfileName);
+                    Assert.Equal(3, profile.bInterface);
+                    Assert.Equal("Field_Net-1", profile.strWvSSID);
+                    Assert.Equal(4, profile.bWvLanAuthType);
+                    Assert.Equal(4, profile.bWvLanEncryptionMode);
+                    Assert.Equal("secret-key", profile.strWvLanEncryptionKey);
+                    Assert.Equal(1, profile.bTcpIpFlag);
+                }
             });
         }
 
@@ -155,10 +161,13 @@ namespace NXFieldForm.Tests
                     wizard.WaitFor(Page.Finish);
                 }
 
-                var profiles = Wizard.CameraProfiles(deviceId);
-                Assert.Equal(new[] { "FIRST", "EDITED" }, profiles.Select(p => p.strProfileName));
-                Assert.Equal(0x0A000005u, profiles[1].dwIpAddress);
-                Assert.Equal(8, profiles[1].bSubnetMaskLen);
+                using (Wizard wizard = Wizard.Restart(deviceId))
+                {
+                    var profiles = wizard.Profiles;
+                    Assert.Equal(new[] { "FIRST", "EDITED" }, profiles.Select(p => p.strProfileName));
+                    Assert.Equal(0x0A000005u, profiles[1].dwIpAddress);
+                    Assert.Equal(8, profiles[1].bSubnetMaskLen);
+                }
             });
         }
 
@@ -201,14 +210,17 @@ namespace NXFieldForm.Tests
                     wizard.Click("buttonDeleteProfile");
                     Assert.Equal(Page.DeleteProfile, wizard.Page);
                     wizard.ClickAndConfirm("buttonDelete");
-                    wizard.WaitFor(() => Wizard.CameraProfiles(deviceId).Count == 1);
                     wizard.WaitFor(() => wizard.Find<Button>("buttonDelete").Enabled);
                     Assert.Equal(Page.DeleteProfile, wizard.Page);
-                    Assert.Equal("SECOND", Wizard.CameraProfiles(deviceId).Single().strProfileName);
+                }
 
+                using (Wizard wizard = Wizard.Restart(deviceId))
+                {
+                    Assert.Equal("SECOND", wizard.Profiles.Single().strProfileName);
+                    wizard.Click("buttonDeleteProfile");
                     wizard.ClickAndConfirm("buttonDelete");
                     wizard.WaitFor(Page.SelectOp);
-                    Assert.Empty(Wizard.CameraProfiles(deviceId));
+                    Assert.Empty(wizard.Profiles);
                     Assert.False(wizard.Find<Button>("buttonDeleteProfile").Enabled);
                 }
             });

@@ -232,8 +232,8 @@ namespace NXFieldForm.Tests
         public static Wizard Restart(string deviceId, string lanButton = "buttonWired")
         {
             string file = Path.Combine(Environment.GetEnvironmentVariable("NXFIELD_CAMERA_DIR"), deviceId);
-            NewCameraPort();
-            File.Copy(file, Path.Combine(Environment.GetEnvironmentVariable("NXFIELD_CAMERA_DIR"), Plug()), true);
+            string dir = NewCameraPort();
+            File.Copy(file, Path.Combine(dir, Plug()), true);
             return AtOperations(lanButton);
         }
 

@@ -17,9 +17,10 @@ namespace NXFieldForm.Tests
             {
                 string imagePath = null;
                 ManualResetEvent added = new ManualResetEvent(false);
-                AddImageDelegte onAdded = (name, path) => { imagePath = path; added.Set(); };
                 Assert.True(camera.Initialize(0));
-                camera.SetAddItemCallback(onAdded);
+                camera.SetAddItemCallback((name, path) => { imagePath = path; added.Set(); });
+                GC.Collect();
+                GC.WaitForPendingFinalizers();
 
                 Assert.False(camera.TakePicture(deviceId));
                 Assert.False(camera.LiveView(true));
@@ -38,7 +39,6 @@ namespace NXFieldForm.Tests
                 Assert.False(camera.LiveView(false));
                 Assert.False(camera.TakePicture(deviceId));
                 camera.Terminate();
-                GC.KeepAlive(onAdded);
             }
         }
     }

@@ -2,6 +2,8 @@ using System.Configuration;
 using System.Linq;
 using System.Windows.Forms;
 using AlleFen.CameraControlLibrary;
+using CommonLibrary;
+using WTU_Field;
 using WTU_Field.Properties;
 using Xunit;
 
@@ -20,6 +22,10 @@ namespace NXFieldForm.Tests
                 {
                     wizard.WaitFor(Page.SelectLanType);
                     Assert.Equal(Resources.TITLE_LAN_TYPE, wizard.Find<Label>("labelTitle").Text);
+
+                    // a camera that is not among those found is not connected
+                    bool rejected;
+                    Assert.False(((ControlTask)wizard.Field("controlTask")).Connect("CAMGONE", out rejected));
                 }
 
                 Wizard.NewCameraPort();
@@ -97,6 +103,23 @@ namespace NXFieldForm.Tests
                 // kept for the group-name list of the next start
                 Configuration config = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None);
                 Assert.Equal("GRP1", config.AppSettings.Settings["group_names"].Value.Split(',')[0]);
+
+                // a profile the camera refuses is not reported as written: it got full meanwhile
+                Wizard.NewCameraPort();
+                deviceId = Wizard.Plug();
+                Wizard.PutProfiles(deviceId, Enumerable.Range(1, 8).Select(i => Wizard.Profile("P" + i)).ToArray());
+                using (Wizard wizard = Wizard.AtOperations())
+                {
+                    wizard.Click("buttonNewProfile");
+                    wizard.Click("buttonIpSetting");
+                    wizard.Find<ComboBox>("comboBoxGroupName").Text = "REFUSED";
+                    Wizard.PutProfiles(deviceId, Wizard.Profile("P9"));
+                    wizard.Click("buttonSetting");
+                    wizard.WaitFor(() => wizard.Find<Button>("buttonSetting").Enabled);
+                    Assert.Equal(Page.GroupName, wizard.Page);
+                }
+                config = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None);
+                Assert.DoesNotContain("REFUSED", config.AppSettings.Settings["group_names"].Value.Split(','));
             });
         }
 
@@ -144,7 +167,11 @@ namespace NXFieldForm.Tests
             {
                 Wizard.NewCameraPort();
                 string deviceId = Wizard.Plug();
-                Wizard.PutProfiles(deviceId, Wizard.Profile("FIRST"), Wizard.Profile("SECOND"));
+                MSTRUCT_WS_PROFILE second = Wizard.Profile("SECOND");
+                second.bTcpIpFlag = 0;
+                second.dwIpAddress = 0x0A000009;
+                // a profile of another kind first: it is not listed, and the list's positions are not the camera's indexes
+                Wizard.PutProfiles(deviceId, Wizard.Profile("OTHER", 0), Wizard.Profile("FIRST"), second);
                 using (Wizard wizard = Wizard.AtOperations())
                 {
                     wizard.Click("buttonEditProfile");
@@ -152,6 +179,10 @@ namespace NXFieldForm.Tests
                     wizard.Find<ComboBox>("comboBoxProfile").SelectedIndex = 1;
                     wizard.Click("buttonSelectProfile");
                     Assert.Equal(Page.IpSetting, wizard.Page);
+                    uint host = 0;
+                    Assert.True(wizard.Find<RadioButton>("radioButtonFixedIP").Checked);
+                    Assert.True(wizard.Find<IpAddressBox>("ipAddressBoxHost").GetIpAddressValue(ref host));
+                    Assert.Equal(0x0A000009u, host);
                     wizard.Find<RadioButton>("radioButtonFixedIP").Checked = true;
                     wizard.TypeAddress("ipAddressBoxHost", "10.0.0.5");
                     wizard.TypeAddress("ipAddressBoxSubnet", "255.0.0.0");
@@ -164,9 +195,9 @@ namespace NXFieldForm.Tests
                 using (Wizard wizard = Wizard.Restart(deviceId))
                 {
                     var profiles = wizard.Profiles;
-                    Assert.Equal(new[] { "FIRST", "EDITED" }, profiles.Select(p => p.strProfileName));
-                    Assert.Equal(0x0A000005u, profiles[1].dwIpAddress);
-                    Assert.Equal(8, profiles[1].bSubnetMaskLen);
+                    Assert.Equal(new[] { "OTHER", "FIRST", "EDITED" }, profiles.Select(p => p.strProfileName));
+                    Assert.Equal(0x0A000005u, profiles[2].dwIpAddress);
+                    Assert.Equal(8, profiles[2].bSubnetMaskLen);
                 }
             });
         }
@@ -183,7 +214,7 @@ namespace NXFieldForm.Tests
                 stored.bWvLanAuthType = 2;
                 stored.bWvLanEncryptionMode = 3;
                 stored.strWvLanEncryptionKey = "secret-key";
-                Wizard.PutProfiles(deviceId, stored);
+                Wizard.PutProfiles(deviceId, Wizard.Profile("OTHER", 0), stored);
                 using (Wizard wizard = Wizard.AtOperations("buttonWireless"))
                 {
                     wizard.Click("buttonEditProfile");
@@ -204,7 +235,7 @@ namespace NXFieldForm.Tests
             {
                 Wizard.NewCameraPort();
                 string deviceId = Wizard.Plug();
-                Wizard.PutProfiles(deviceId, Wizard.Profile("FIRST"), Wizard.Profile("SECOND"));
+                Wizard.PutProfiles(deviceId, Wizard.Profile("OTHER", 0), Wizard.Profile("FIRST"), Wizard.Profile("SECOND"));
                 using (Wizard wizard = Wizard.AtOperations())
                 {
                     wizard.Click("buttonDeleteProfile");
@@ -216,11 +247,11 @@ namespace NXFieldForm.Tests
 
                 using (Wizard wizard = Wizard.Restart(deviceId))
                 {
-                    Assert.Equal("SECOND", wizard.Profiles.Single().strProfileName);
+                    Assert.Equal(new[] { "OTHER", "SECOND" }, wizard.Profiles.Select(p => p.strProfileName));
                     wizard.Click("buttonDeleteProfile");
                     wizard.ClickAndConfirm("buttonDelete");
                     wizard.WaitFor(Page.SelectOp);
-                    Assert.Empty(wizard.Profiles);
+                    Assert.Equal("OTHER", wizard.Profiles.Single().strProfileName);
                     Assert.False(wizard.Find<Button>("buttonDeleteProfile").Enabled);
                 }
             });

@@ -9,6 +9,10 @@ namespace AlleFen.CameraControlLibrary
     public partial class CameraManagerW : IDisposable
     {
         private unsafe CameraManager* m_this;
+        // the delegates handed to the native side, kept as long as it may call them
+        private AddImageDelegte m_addItemFunc;
+        private CameraDeviceDelegte m_connectedFunc;
+        private CameraDeviceDelegte m_disConnectedFunc;
 
         public unsafe CameraManagerW()
         {
@@ -122,6 +126,7 @@ namespace AlleFen.CameraControlLibrary
         {
             if (this.m_this != null)
             {
+                this.m_addItemFunc = pFunc;
                 void* delegateForFunctionPointer = Marshal.GetFunctionPointerForDelegate((Delegate) pFunc).ToPointer();
                 CameraManager* managerPtr = this.m_this;
                 Module1.apf(managerPtr, delegateForFunctionPointer);
@@ -132,6 +137,7 @@ namespace AlleFen.CameraControlLibrary
         {
             if (this.m_this != null)
             {
+                this.m_connectedFunc = pFunc;
                 void* delegateForFunctionPointer = Marshal.GetFunctionPointerForDelegate((Delegate) pFunc).ToPointer();
                 CameraManager* managerPtr = this.m_this;
                 Module1.ape(managerPtr, delegateForFunctionPointer);
@@ -142,6 +148,7 @@ namespace AlleFen.CameraControlLibrary
         {
             if (this.m_this != null)
             {
+                this.m_disConnectedFunc = pFunc;
                 void* delegateForFunctionPointer = Marshal.GetFunctionPointerForDelegate((Delegate) pFunc).ToPointer();
                 CameraManager* managerPtr = this.m_this;
                 Module1.apd(managerPtr, delegateForFunctionPointer);

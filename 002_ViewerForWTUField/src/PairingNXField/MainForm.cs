@@ -292,12 +292,15 @@ namespace WTU_Field
                     break;
                 case ControlCommandType.SetProfile:
                     this.buttonSetting.Enabled = true;
-                    ChangeTabPage(TabPageType.Finish);
+                    if (resultFlag)
+                    {
+                        ChangeTabPage(TabPageType.Finish);
+                    }
                     break;
                 case ControlCommandType.DeleteProfile:
                     this.buttonDelete.Enabled = true;
                     controlTask.GetProfiles();
-                    if (controlTask.GetDeviceInfo().GetProfiles().Count > 0)
+                    if (controlTask.GetDeviceInfo().GetCameraControlProfileIndexies().Count > 0)
                     {
                         ChangeTabPage(TabPageType.DeleteProfile);
                     }
@@ -617,7 +620,7 @@ namespace WTU_Field
                 return;
             }
             
-            MSTRUCT_WS_PROFILE profile = info.Profiles[currentIndex];
+            MSTRUCT_WS_PROFILE profile = info.Profiles[(int)(uint)this.comboBoxProfile.SelectedValue];
 
             // SSID
             this.textBoxSSID.Text = profile.strWvSSID;
@@ -663,7 +666,7 @@ namespace WTU_Field
                 return;
             }
 
-            MSTRUCT_WS_PROFILE profile = info.Profiles[currentIndex];
+            MSTRUCT_WS_PROFILE profile = info.Profiles[(int)(uint)this.comboBoxProfile.SelectedValue];
             this.ipAddressBoxHost.SetIpAddressValue(profile.dwIpAddress);
             this.ipAddressBoxSubnet.SetSubnetmask((uint)profile.bSubnetMaskLen);
             this.ipAddressBoxDns.SetIpAddressValue(profile.dwDnsIpAddr);

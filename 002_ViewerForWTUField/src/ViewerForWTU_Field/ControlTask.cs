@@ -42,7 +42,7 @@ namespace WTU_Field
         /// <summary>
         /// コントロールスレッドに対するコマンド待ち行列
         /// </summary>
-        private ArrayList mQue = new ArrayList();
+        private ArrayList mQue = ArrayList.Synchronized(new ArrayList());
 
         /// <summary>
         /// コントロールスレッドのキュー待機用イベント
@@ -267,10 +267,11 @@ namespace WTU_Field
                     }
                 }
 
-                return true;
+                return list2.Contains(targetDeviceId);
             }
-            catch (Exception)
+            catch (Exception e)
             {
+                Logger.Exception("Connect", e);
             }
             return false;
         }
@@ -335,7 +336,7 @@ namespace WTU_Field
                                 }
                                 break;
                             case ControlCommandType.Quit:
-                                break;
+                                return;
                             default:
                                 break;
                         }

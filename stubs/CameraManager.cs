@@ -1,5 +1,6 @@
 // Stand-in for the native half of the camera library, which is not in the sources: the C++ CameraManager
-// that drives the camera, and the Win32/COM/MFC calls around it, all reached through Module1.
+// that drives the camera, and the Win32/COM/MFC calls around it, all reached through Module1
+// (CameraManager_Connect there is the native CameraManager::Connect, and so on).
 // It simulates cameras. The folder named by the environment variable NXFIELD_CAMERA_DIR is the camera port:
 // each file in it is one attached camera, its file name the device ID, its lines model=..., comment=...,
 // srf=1 or srf=0 and, optionally, password=... Without the variable no camera is ever attached.
@@ -78,24 +79,22 @@ internal static unsafe class Module1
         dtor(obj);
     }
 
-    // CameraManager::CameraManager
-    internal static CameraManager* apw(CameraManager* p)
+    internal static CameraManager* CameraManager_Construct(CameraManager* p)
     {
         p->state = GCHandle.ToIntPtr(GCHandle.Alloc(new Manager()));
         return p;
     }
 
-    // delete CameraManager
-    internal static void ahn(void* p)
+    internal static void CameraManager_Delete(void* p)
     {
         CameraManager* managerPtr = (CameraManager*)p;
-        apu(managerPtr);
+        CameraManager_Terminate(managerPtr);
         GCHandle.FromIntPtr(managerPtr->state).Free();
         Marshal.FreeHGlobal((IntPtr)p);
     }
 
-    // Initialize: callbacks reach the caller through the context of the thread that called it
-    internal static int apv(CameraManager* p, long hWnd)
+    // callbacks reach the caller through the context of the thread that called Initialize
+    internal static int CameraManager_Initialize(CameraManager* p, long hWnd)
     {
         Manager m = Get(p);
         lock (m)
@@ -110,8 +109,7 @@ internal static unsafe class Module1
         return 1;
     }
 
-    // Terminate
-    internal static void apu(CameraManager* p)
+    internal static void CameraManager_Terminate(CameraManager* p)
     {
         Manager m = Get(p);
         lock (m)
@@ -125,8 +123,7 @@ internal static unsafe class Module1
         }
     }
 
-    // Connect
-    internal static int apt(CameraManager* p, uint timeout)
+    internal static int CameraManager_Connect(CameraManager* p, uint timeout)
     {
         Manager m = Get(p);
         lock (m)
@@ -136,8 +133,7 @@ internal static unsafe class Module1
         }
     }
 
-    // DisConnect
-    internal static void aps(CameraManager* p, string deviceID)
+    internal static void CameraManager_DisConnect(CameraManager* p, string deviceID)
     {
         Manager m = Get(p);
         lock (m)
@@ -146,8 +142,7 @@ internal static unsafe class Module1
         }
     }
 
-    // GetDeviceNames
-    internal static int apq(CameraManager* p, ArrayList names, ArrayList deviceIDs)
+    internal static int CameraManager_GetDeviceNames(CameraManager* p, ArrayList names, ArrayList deviceIDs)
     {
         Manager m = Get(p);
         lock (m)
@@ -161,26 +156,23 @@ internal static unsafe class Module1
         return 1;
     }
 
-    // InquireSRFEnable
-    internal static int apg(CameraManager* p, string deviceID)
+    internal static int CameraManager_InquireSRFEnable(CameraManager* p, string deviceID)
     {
         return (IsOpen(p, deviceID) && Read(deviceID, "srf") == "1") ? 1 : 0;
     }
 
-    // GetModelName
-    internal static string apc(CameraManager* p, string deviceID)
+    internal static string CameraManager_GetModelName(CameraManager* p, string deviceID)
     {
         return IsOpen(p, deviceID) ? Read(deviceID, "model") : null;
     }
 
-    // GetImageComment
-    internal static string apb(CameraManager* p, string deviceID)
+    internal static string CameraManager_GetImageComment(CameraManager* p, string deviceID)
     {
         return IsOpen(p, deviceID) ? Read(deviceID, "comment") : null;
     }
 
-    // TakePicture: writes a placeholder file for the shot
-    internal static int app(CameraManager* p, string deviceID)
+    // writes a placeholder file for the shot
+    internal static int CameraManager_TakePicture(CameraManager* p, string deviceID)
     {
         int number = 0;
         int result = WithCamera(p, deviceID, camera =>
@@ -204,50 +196,42 @@ internal static unsafe class Module1
         return 1;
     }
 
-    // LiveView
-    internal static int apr(CameraManager* p, int startFlag)
+    internal static int CameraManager_LiveView(CameraManager* p, int startFlag)
     {
         return Record(p, m => m.liveView = startFlag);
     }
 
-    // SetCameraMode
-    internal static int apj(CameraManager* p, int cameraMode)
+    internal static int CameraManager_SetCameraMode(CameraManager* p, int cameraMode)
     {
         return Record(p, m => m.cameraMode = cameraMode);
     }
 
-    // SetRecordingMedia
-    internal static int api(CameraManager* p, int mediaType)
+    internal static int CameraManager_SetRecordingMedia(CameraManager* p, int mediaType)
     {
         return Record(p, m => m.recordingMedia = mediaType);
     }
 
-    // SetAddItemCallback
-    internal static void apf(CameraManager* p, void* func)
+    internal static void CameraManager_SetAddItemCallback(CameraManager* p, void* func)
     {
         Get(p).addImage = (IntPtr)func;
     }
 
-    // SetConnectedCallback
-    internal static void ape(CameraManager* p, void* func)
+    internal static void CameraManager_SetConnectedCallback(CameraManager* p, void* func)
     {
         Get(p).connected = (IntPtr)func;
     }
 
-    // SetDisConnectedCallback
-    internal static void apd(CameraManager* p, void* func)
+    internal static void CameraManager_SetDisConnectedCallback(CameraManager* p, void* func)
     {
         Get(p).disconnected = (IntPtr)func;
     }
 
-    // WsAuthenticate
-    internal static int apo(CameraManager* p, string deviceID, string password)
+    internal static int CameraManager_WsAuthenticate(CameraManager* p, string deviceID, string password)
     {
         return (IsOpen(p, deviceID) && (Read(deviceID, "password") ?? "") == password) ? 1 : 0;
     }
 
-    // WsGetResponderCfg
-    internal static int apn(CameraManager* p, string deviceID, ref MSTRUCT_WS_RESPONDER_CFG cfg)
+    internal static int CameraManager_WsGetResponderCfg(CameraManager* p, string deviceID, ref MSTRUCT_WS_RESPONDER_CFG cfg)
     {
         MSTRUCT_WS_RESPONDER_CFG answer = cfg;
         int result = WithCamera(p, deviceID, camera =>
@@ -263,8 +247,7 @@ internal static unsafe class Module1
         return result;
     }
 
-    // WsGetProfile
-    internal static int apm(CameraManager* p, string deviceID, uint index, ref MSTRUCT_WS_PROFILE profile)
+    internal static int CameraManager_WsGetProfile(CameraManager* p, string deviceID, uint index, ref MSTRUCT_WS_PROFILE profile)
     {
         MSTRUCT_WS_PROFILE answer = profile;
         int result = WithCamera(p, deviceID, camera =>
@@ -281,8 +264,8 @@ internal static unsafe class Module1
         return result;
     }
 
-    // WsSetProfile: insertFlag 1 inserts at index, 0 replaces the profile at index
-    internal static int apl(CameraManager* p, string deviceID, MSTRUCT_WS_PROFILE profile, uint index, uint insertFlag)
+    // insertFlag 1 inserts at index, 0 replaces the profile at index
+    internal static int CameraManager_WsSetProfile(CameraManager* p, string deviceID, MSTRUCT_WS_PROFILE profile, uint index, uint insertFlag)
     {
         return WithCamera(p, deviceID, camera =>
         {
@@ -308,8 +291,7 @@ internal static unsafe class Module1
         });
     }
 
-    // WsSetProfileMode
-    internal static int apk(CameraManager* p, string deviceID, uint mode)
+    internal static int CameraManager_WsSetProfileMode(CameraManager* p, string deviceID, uint mode)
     {
         return WithCamera(p, deviceID, camera =>
         {
@@ -318,8 +300,7 @@ internal static unsafe class Module1
         });
     }
 
-    // WsDeleteProfile
-    internal static int aph(CameraManager* p, string deviceID, uint index)
+    internal static int CameraManager_WsDeleteProfile(CameraManager* p, string deviceID, uint index)
     {
         return WithCamera(p, deviceID, camera =>
         {

@@ -1,6 +1,6 @@
 namespace AlleFen.CameraControlLibrary
 {
-    using b;
+    using CrtImplementationDetails;
     using System;
     using System.Collections;
     using System.Runtime.CompilerServices;
@@ -17,44 +17,44 @@ namespace AlleFen.CameraControlLibrary
         public unsafe CameraManagerW()
         {
             this.m_this = null;
-            int num = Module1.CoInitialize(null);
-            if (num == 0)
+            int result = Module1.CoInitialize(null);
+            if (result == 0)
             {
                 CameraManager* managerPtr;
-                CameraManager* managerPtr5 = (CameraManager*) Module1.@new(0xf8UL);
+                CameraManager* memory = (CameraManager*) Module1.@new(0xf8UL);
                 bool constructed = false;
                 try
                 {
-                    managerPtr = (managerPtr5 != null) ? Module1.apw(managerPtr5) : null;
+                    managerPtr = (memory != null) ? Module1.CameraManager_Construct(memory) : null;
                     constructed = true;
                 }
                 finally
                 {
                     if (!constructed)
                     {
-                        Module1.___CxxCallUnwindDelDtor((delegate*<void*, void>) (&Module1.ahn), (void*) managerPtr5);
+                        Module1.___CxxCallUnwindDelDtor(&Module1.CameraManager_Delete, memory);
                     }
                 }
                 this.m_this = managerPtr;
             }
-            else if (num >= 0)
+            else if (result >= 0)
             {
-                CameraManager* managerPtr6;
-                CameraManager* managerPtr11 = (CameraManager*) Module1.@new(0xf8UL);
+                CameraManager* managerPtr;
+                CameraManager* memory = (CameraManager*) Module1.@new(0xf8UL);
                 bool constructed = false;
                 try
                 {
-                    managerPtr6 = (managerPtr11 != null) ? Module1.apw(managerPtr11) : null;
+                    managerPtr = (memory != null) ? Module1.CameraManager_Construct(memory) : null;
                     constructed = true;
                 }
                 finally
                 {
                     if (!constructed)
                     {
-                        Module1.___CxxCallUnwindDelDtor((delegate*<void*, void>) (&Module1.ahn), (void*) managerPtr11);
+                        Module1.___CxxCallUnwindDelDtor(&Module1.CameraManager_Delete, memory);
                     }
                 }
-                this.m_this = managerPtr6;
+                this.m_this = managerPtr;
             }
         }
 
@@ -66,7 +66,7 @@ namespace AlleFen.CameraControlLibrary
                 return false;
             }
             Module1.AfxWinInit(Module1.GetModuleHandleA(null), null, Module1.GetCommandLineA(), 0);
-            return Module1.apv(this.m_this, (long) hWnd) == 1;
+            return Module1.CameraManager_Initialize(this.m_this, hWnd) == 1;
         }
 
         public unsafe void Terminate()
@@ -74,14 +74,14 @@ namespace AlleFen.CameraControlLibrary
             CameraManager* managerPtr = this.m_this;
             if (managerPtr != null)
             {
-                Module1.apu(managerPtr);
+                Module1.CameraManager_Terminate(managerPtr);
             }
         }
 
         public unsafe int Connect(uint uiTimeout)
         {
             CameraManager* managerPtr = this.m_this;
-            return ((managerPtr != null) ? Module1.apt(managerPtr, uiTimeout) : -99);
+            return ((managerPtr != null) ? Module1.CameraManager_Connect(managerPtr, uiTimeout) : -99);
         }
 
         [return: MarshalAs(UnmanagedType.U1)]
@@ -92,34 +92,25 @@ namespace AlleFen.CameraControlLibrary
             {
                 return false;
             }
-            return Module1.apr(managerPtr, bStartFlag ? 1 : 0) == 1;
+            return Module1.CameraManager_LiveView(managerPtr, bStartFlag ? 1 : 0) == 1;
         }
 
         [return: MarshalAs(UnmanagedType.U1)]
         public unsafe bool SetCameraMode([MarshalAs(UnmanagedType.U1)] bool bCameraMode)
         {
-            int num;
             CameraManager* managerPtr = this.m_this;
             if (managerPtr == null)
             {
                 return false;
             }
-            if (bCameraMode)
-            {
-                num = 1;
-            }
-            else
-            {
-                num = 0;
-            }
-            return Module1.apj(managerPtr, num) == 1;
+            return Module1.CameraManager_SetCameraMode(managerPtr, bCameraMode ? 1 : 0) == 1;
         }
 
         [return: MarshalAs(UnmanagedType.U1)]
         public unsafe bool SetRecordingMedia(int mediaType)
         {
             CameraManager* managerPtr = this.m_this;
-            return ((managerPtr == null) ? false : (Module1.api(managerPtr, mediaType) == 1));
+            return ((managerPtr == null) ? false : (Module1.CameraManager_SetRecordingMedia(managerPtr, mediaType) == 1));
         }
 
         public unsafe void SetAddItemCallback(AddImageDelegte pFunc)
@@ -127,9 +118,8 @@ namespace AlleFen.CameraControlLibrary
             if (this.m_this != null)
             {
                 this.m_addItemFunc = pFunc;
-                void* delegateForFunctionPointer = Marshal.GetFunctionPointerForDelegate((Delegate) pFunc).ToPointer();
-                CameraManager* managerPtr = this.m_this;
-                Module1.apf(managerPtr, delegateForFunctionPointer);
+                void* delegateForFunctionPointer = Marshal.GetFunctionPointerForDelegate(pFunc).ToPointer();
+                Module1.CameraManager_SetAddItemCallback(this.m_this, delegateForFunctionPointer);
             }
         }
 
@@ -138,9 +128,8 @@ namespace AlleFen.CameraControlLibrary
             if (this.m_this != null)
             {
                 this.m_connectedFunc = pFunc;
-                void* delegateForFunctionPointer = Marshal.GetFunctionPointerForDelegate((Delegate) pFunc).ToPointer();
-                CameraManager* managerPtr = this.m_this;
-                Module1.ape(managerPtr, delegateForFunctionPointer);
+                void* delegateForFunctionPointer = Marshal.GetFunctionPointerForDelegate(pFunc).ToPointer();
+                Module1.CameraManager_SetConnectedCallback(this.m_this, delegateForFunctionPointer);
             }
         }
 
@@ -149,9 +138,8 @@ namespace AlleFen.CameraControlLibrary
             if (this.m_this != null)
             {
                 this.m_disConnectedFunc = pFunc;
-                void* delegateForFunctionPointer = Marshal.GetFunctionPointerForDelegate((Delegate) pFunc).ToPointer();
-                CameraManager* managerPtr = this.m_this;
-                Module1.apd(managerPtr, delegateForFunctionPointer);
+                void* delegateForFunctionPointer = Marshal.GetFunctionPointerForDelegate(pFunc).ToPointer();
+                Module1.CameraManager_SetDisConnectedCallback(this.m_this, delegateForFunctionPointer);
             }
         }
 
@@ -160,7 +148,7 @@ namespace AlleFen.CameraControlLibrary
             CameraManager* managerPtr = this.m_this;
             if (managerPtr != null)
             {
-                Module1.aps(managerPtr, deviceID);
+                Module1.CameraManager_DisConnect(managerPtr, deviceID);
             }
         }
 
@@ -168,92 +156,92 @@ namespace AlleFen.CameraControlLibrary
         public unsafe bool GetDeviceNames(ArrayList deviceNames, ArrayList deviceIDs)
         {
             CameraManager* managerPtr = this.m_this;
-            return ((managerPtr == null) ? false : (Module1.apq(managerPtr, deviceNames, deviceIDs) == 1));
+            return ((managerPtr == null) ? false : (Module1.CameraManager_GetDeviceNames(managerPtr, deviceNames, deviceIDs) == 1));
         }
 
         [return: MarshalAs(UnmanagedType.U1)]
         public unsafe bool InquireSRFEnable(string deviceID)
         {
             CameraManager* managerPtr = this.m_this;
-            return ((managerPtr == null) ? false : (Module1.apg(managerPtr, deviceID) == 1));
+            return ((managerPtr == null) ? false : (Module1.CameraManager_InquireSRFEnable(managerPtr, deviceID) == 1));
         }
 
         public unsafe string GetModelName(string deviceID)
         {
             CameraManager* managerPtr = this.m_this;
-            return ((managerPtr == null) ? null : Module1.apc(managerPtr, deviceID));
+            return ((managerPtr == null) ? null : Module1.CameraManager_GetModelName(managerPtr, deviceID));
         }
 
         public unsafe string GetImageComment(string deviceID)
         {
             CameraManager* managerPtr = this.m_this;
-            return ((managerPtr == null) ? null : Module1.apb(managerPtr, deviceID));
+            return ((managerPtr == null) ? null : Module1.CameraManager_GetImageComment(managerPtr, deviceID));
         }
 
         [return: MarshalAs(UnmanagedType.U1)]
         public unsafe bool TakePicture(string deviceID)
         {
             CameraManager* managerPtr = this.m_this;
-            return ((managerPtr == null) ? false : (Module1.app(managerPtr, deviceID) == 1));
+            return ((managerPtr == null) ? false : (Module1.CameraManager_TakePicture(managerPtr, deviceID) == 1));
         }
 
         [return: MarshalAs(UnmanagedType.U1)]
         public unsafe bool WsAuthenticate(string deviceID, string password)
         {
             CameraManager* managerPtr = this.m_this;
-            return ((managerPtr == null) ? false : (Module1.apo(managerPtr, deviceID, password) == 1));
+            return ((managerPtr == null) ? false : (Module1.CameraManager_WsAuthenticate(managerPtr, deviceID, password) == 1));
         }
 
         [return: MarshalAs(UnmanagedType.U1)]
         public unsafe bool WsGetResponderCfg(string deviceID, ref MSTRUCT_WS_RESPONDER_CFG responderCfg)
         {
             CameraManager* managerPtr = this.m_this;
-            return ((managerPtr == null) ? false : (Module1.apn(managerPtr, deviceID, ref responderCfg) == 1));
+            return ((managerPtr == null) ? false : (Module1.CameraManager_WsGetResponderCfg(managerPtr, deviceID, ref responderCfg) == 1));
         }
 
         [return: MarshalAs(UnmanagedType.U1)]
         public unsafe bool WsGetProfile(string deviceID, uint index, ref MSTRUCT_WS_PROFILE profile)
         {
             CameraManager* managerPtr = this.m_this;
-            return ((managerPtr == null) ? false : (Module1.apm(managerPtr, deviceID, index, ref profile) == 1));
+            return ((managerPtr == null) ? false : (Module1.CameraManager_WsGetProfile(managerPtr, deviceID, index, ref profile) == 1));
         }
 
         [return: MarshalAs(UnmanagedType.U1)]
         public unsafe bool WsSetProfile(string deviceID, MSTRUCT_WS_PROFILE profile, uint index, uint insertFlag)
         {
             CameraManager* managerPtr = this.m_this;
-            return ((managerPtr == null) ? false : (Module1.apl(managerPtr, deviceID, profile, index, insertFlag) == 1));
+            return ((managerPtr == null) ? false : (Module1.CameraManager_WsSetProfile(managerPtr, deviceID, profile, index, insertFlag) == 1));
         }
 
         [return: MarshalAs(UnmanagedType.U1)]
         public unsafe bool WsSetProfileMode(string deviceID, uint mode)
         {
             CameraManager* managerPtr = this.m_this;
-            return ((managerPtr == null) ? false : (Module1.apk(managerPtr, deviceID, mode) == 1));
+            return ((managerPtr == null) ? false : (Module1.CameraManager_WsSetProfileMode(managerPtr, deviceID, mode) == 1));
         }
 
         [return: MarshalAs(UnmanagedType.U1)]
         public unsafe bool WsDeleteProfile(string deviceID, uint index)
         {
             CameraManager* managerPtr = this.m_this;
-            return ((managerPtr == null) ? false : (Module1.aph(managerPtr, deviceID, index) == 1));
+            return ((managerPtr == null) ? false : (Module1.CameraManager_WsDeleteProfile(managerPtr, deviceID, index) == 1));
         }
 
-        private unsafe void apy()
+        private unsafe void DeleteManager()
         {
             CameraManager* managerPtr = this.m_this;
             if (managerPtr != null)
             {
-                Module1.ahn((void*) managerPtr);
+                Module1.CameraManager_Delete(managerPtr);
                 this.m_this = null;
             }
         }
 
-        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
-            if (A_0)
+            if (disposing)
             {
-                this.apy();
+                this.DeleteManager();
             }
         }
 

@@ -270,8 +270,8 @@ namespace WTU_Field
         /// </summary>
         /// <param name="commandType">コマンド種別</param>
         /// <param name="resultFlag">結果</param>
-        /// <param name="tmpFlag">エラー表示フラグ</param>
-        private void OnControlCompleted(ControlCommandType commandType, bool resultFlag, bool tmpFlag)
+        /// <param name="rejectFlag">エラー表示フラグ</param>
+        private void OnControlCompleted(ControlCommandType commandType, bool resultFlag, bool rejectFlag)
         {
             switch (commandType)
             {
@@ -283,7 +283,7 @@ namespace WTU_Field
                     }
                     else
                     {
-                        this.labelConnectError.Visible = tmpFlag;
+                        this.labelConnectError.Visible = rejectFlag;
                         this.labelConnectError.Text = Properties.Resources.ERROR_MES_NOTSUPPORTED_CAMERA;
                     }
                     break;
@@ -347,7 +347,7 @@ namespace WTU_Field
         /// <param name="deviceId">デバイスID</param>
         private void OnDisConnected(string deviceId)
         {
-            controlTask.RemoveDeveiceId(deviceId);
+            controlTask.RemoveDeviceId(deviceId);
 
             // 切断されたカメラが接続されたカメラだった場合
             if (deviceId == this.currendDeviceId)

@@ -61,7 +61,7 @@ namespace WTU_Field
         /// </summary>
         public string SelectedDeviceID { get; set; }
 
-        public delegate void ControlCompleteDelegate(ControlCommandType commandType, bool resultFlag, bool tmpFlag);
+        public delegate void ControlCompleteDelegate(ControlCommandType commandType, bool resultFlag, bool rejectFlag);
 
         /// <summary>
         /// 切断に成功したらコールされるイベント
@@ -184,12 +184,6 @@ namespace WTU_Field
 
                 string comment = cameraManager.GetImageComment(deviceID);
 
-                string description = string.Empty;
-                if ((comment != null) && (comment.Length > 0))
-                {
-                    description = comment.Substring(0, Math.Min(8, comment.Length));
-                }
-
                 DeviceInfo deviceInfo = new DeviceInfo()
                 {
                     Comment = comment,
@@ -234,24 +228,24 @@ namespace WTU_Field
                     return false;
                 }
 
-                System.Collections.ArrayList list1 = new System.Collections.ArrayList();
-                System.Collections.ArrayList list2 = new System.Collections.ArrayList();
-                if (!cameraManager.GetDeviceNames(list1, list2))
+                System.Collections.ArrayList deviceNames = new System.Collections.ArrayList();
+                System.Collections.ArrayList deviceIDs = new System.Collections.ArrayList();
+                if (!cameraManager.GetDeviceNames(deviceNames, deviceIDs))
                 {
                     return false;
                 }
 
-                if (list2.Count <= 0)
+                if (deviceIDs.Count <= 0)
                 {
                     return false;
                 }
 
                 if (targetDeviceId == null)
                 {
-                    targetDeviceId = (string)list2[0];
+                    targetDeviceId = (string)deviceIDs[0];
                 }
 
-                foreach (string s in list2)
+                foreach (string s in deviceIDs)
                 {
                     if (s == targetDeviceId)
                     {
@@ -267,7 +261,7 @@ namespace WTU_Field
                     }
                 }
 
-                return list2.Contains(targetDeviceId);
+                return deviceIDs.Contains(targetDeviceId);
             }
             catch (Exception e)
             {
@@ -292,7 +286,7 @@ namespace WTU_Field
                     try
                     {
                         bool ret = false;
-                        bool mTmpFlag = false;
+                        bool rejectFlag = false;
 
                         CommandInfo command = (CommandInfo)mQue[0];
                         mQue.RemoveAt(0);
@@ -301,7 +295,7 @@ namespace WTU_Field
                             case ControlCommandType.Connect:
                                 {
                                     string deviceId = (string)command.Parameter;
-                                    ret = Connect(deviceId, out mTmpFlag);
+                                    ret = Connect(deviceId, out rejectFlag);
                                 }
                                 break;
                             case ControlCommandType.SelectTakePicture:
@@ -312,10 +306,10 @@ namespace WTU_Field
                                 break;
                             case ControlCommandType.SetProfile:
                                 {
-                                    object[] tmpObj = (object[])command.Parameter;
-                                    MSTRUCT_WS_PROFILE profile = (MSTRUCT_WS_PROFILE)tmpObj[0];
-                                    uint index = (uint)tmpObj[1];
-                                    uint insertFlag = (uint)tmpObj[2];
+                                    object[] parameters = (object[])command.Parameter;
+                                    MSTRUCT_WS_PROFILE profile = (MSTRUCT_WS_PROFILE)parameters[0];
+                                    uint index = (uint)parameters[1];
+                                    uint insertFlag = (uint)parameters[2];
                                     ret = SetProfile(profile, index, insertFlag);
                                 }
                                 break;
@@ -341,7 +335,7 @@ namespace WTU_Field
                                 break;
                         }
 
-                        ControlComplete(command.CommandType, ret, mTmpFlag);
+                        ControlComplete(command.CommandType, ret, rejectFlag);
                     }
                     catch (Exception)
                     {
@@ -421,7 +415,7 @@ namespace WTU_Field
                 return deviceInfoTable.Keys.ToList();
             }
         }
-        public void RemoveDeveiceId(string deviceId)
+        public void RemoveDeviceId(string deviceId)
         {
             if (deviceInfoTable.ContainsKey(deviceId))
             {
@@ -434,7 +428,7 @@ namespace WTU_Field
         /// コネクション接続完了
         /// </summary>
         /// <param name="resultFlag">接続が正常終了したかどうかのフラグ</param>
-        protected virtual void ControlComplete(ControlCommandType commandType, bool resultFlag, bool tmpFlag)
+        protected virtual void ControlComplete(ControlCommandType commandType, bool resultFlag, bool rejectFlag)
         {
             try
             {
@@ -443,7 +437,7 @@ namespace WTU_Field
                     return;
                 }
 
-                object[] args = new object[] { commandType, resultFlag, tmpFlag };
+                object[] args = new object[] { commandType, resultFlag, rejectFlag };
                 IAsyncResult ar = mainForm.BeginInvoke(OnControlCompleted, args);
                 ar.AsyncWaitHandle.WaitOne();
                 if (ar.IsCompleted)

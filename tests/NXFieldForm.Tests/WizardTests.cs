@@ -50,7 +50,7 @@ namespace NXFieldForm.Tests
                 {
                     Assert.Equal(Page.Top, wizard.Page);
                     string deviceId = Wizard.Plug();
-                    wizard.WaitFor(() => deviceId.Equals(wizard.Field("currendDeviceId")));
+                    wizard.WaitFor(() => deviceId.Equals(wizard.Field("currentDeviceId")));
                     wizard.WaitFor(Page.SelectLanType);
 
                     Wizard.Unplug(deviceId);

@@ -762,7 +762,7 @@ namespace WTU_Field
             this.labelSubnet.Size = new System.Drawing.Size(129, 20);
             this.labelSubnet.TabIndex = 2;
             this.labelSubnet.Text = "サブネットマスク";
-            this.labelSubnet.Click += new System.EventHandler(this.label4_Click);
+            this.labelSubnet.Click += new System.EventHandler(this.labelSubnet_Click);
             // 
             // labelIPaddress
             // 
@@ -774,7 +774,7 @@ namespace WTU_Field
             this.labelIPaddress.Size = new System.Drawing.Size(83, 20);
             this.labelIPaddress.TabIndex = 1;
             this.labelIPaddress.Text = "IPアドレス";
-            this.labelIPaddress.Click += new System.EventHandler(this.label3_Click);
+            this.labelIPaddress.Click += new System.EventHandler(this.labelIPaddress_Click);
             // 
             // radioButtonFixedIP
             // 

@@ -32,9 +32,9 @@ namespace WTU_Field
         };
 
         private ControlTask controlTask = null; // コントロールタスク
-        private Thread controlTread = null; // 制御スレッド
+        private Thread controlThread = null; // 制御スレッド
 
-        private string currendDeviceId = "";
+        private string currentDeviceId = "";
 
         private DataTable profileTable = new DataTable();
         private DataTable authTable   = new DataTable();
@@ -229,14 +229,14 @@ namespace WTU_Field
                 controlTask = new ControlTask(this);
                 controlTask.OnConnected += new CameraDeviceDelegte(OnConnected);
                 controlTask.OnDisconnected += new CameraDeviceDelegte(OnDisConnected);
-                controlTask.OnCreatedImageFile += new AddImageDelegte(OnCreatedImageFlle);
+                controlTask.OnCreatedImageFile += new AddImageDelegte(OnCreatedImageFile);
                 controlTask.OnControlCompleted += new ControlTask.ControlCompleteDelegate(OnControlCompleted);
                 controlTask.Init();
 
-                controlTread = new Thread(new ThreadStart(controlTask.Run));
-                controlTread.Name = "【制御スレッド】";
-                controlTread.Priority = ThreadPriority.AboveNormal;
-                controlTread.Start();
+                controlThread = new Thread(new ThreadStart(controlTask.Run));
+                controlThread.Name = "【制御スレッド】";
+                controlThread.Priority = ThreadPriority.AboveNormal;
+                controlThread.Start();
             }
             catch (Exception)
             {
@@ -252,12 +252,12 @@ namespace WTU_Field
         {
             try
             {
-                if (controlTread != null && controlTread.IsAlive)
+                if (controlThread != null && controlThread.IsAlive)
                 {
-                    controlTread.Abort();
+                    controlThread.Abort();
                     controlTask.Dispose();
                     controlTask = null;
-                    controlTread = null;
+                    controlThread = null;
                 }
             }
             catch (Exception)
@@ -312,7 +312,7 @@ namespace WTU_Field
             }
         }
 
-        private void OnCreatedImageFlle(string deviceId, string fileName)
+        private void OnCreatedImageFile(string deviceId, string fileName)
         {
         }
 
@@ -334,9 +334,9 @@ namespace WTU_Field
             this.labelConnectError.Visible = false;
 
             // 制御タスクにコマンドを発行する
-            if (string.IsNullOrEmpty(this.currendDeviceId))
+            if (string.IsNullOrEmpty(this.currentDeviceId))
             {
-                this.currendDeviceId = deviceId;
+                this.currentDeviceId = deviceId;
                 AddCommandQue(ControlCommandType.Connect, deviceId);
             }
         }
@@ -350,9 +350,9 @@ namespace WTU_Field
             controlTask.RemoveDeviceId(deviceId);
 
             // 切断されたカメラが接続されたカメラだった場合
-            if (deviceId == this.currendDeviceId)
+            if (deviceId == this.currentDeviceId)
             {
-                this.currendDeviceId = string.Empty;
+                this.currentDeviceId = string.Empty;
 
                 // 切断されたカメラで設定作業中
                 if (this.tabControlEx1.SelectedIndex == (int)TabPageType.Finish)
@@ -832,9 +832,9 @@ namespace WTU_Field
         }
 
 
-        private void label3_Click(object sender, EventArgs e) { }
+        private void labelIPaddress_Click(object sender, EventArgs e) { }
 
-        private void label4_Click(object sender, EventArgs e) { }
+        private void labelSubnet_Click(object sender, EventArgs e) { }
 
         private void checkBoxDefGateway_CheckedChanged(object sender, EventArgs e)
         {
@@ -854,7 +854,7 @@ namespace WTU_Field
         private void buttonSetWireless_Click(object sender, EventArgs e)
         {
             bool ssid = validationSSID();
-            bool encryptKey = validationEncrpytKey();
+            bool encryptKey = validationEncryptKey();
             if(ssid & encryptKey){
                 ChangeTabPage(TabPageType.IpSetting);
             }
@@ -875,7 +875,7 @@ namespace WTU_Field
             WPA2_PSK = 4
         }
 
-        private enum EncrpytType:uint
+        private enum EncryptType:uint
         {
             NONE = 0,
             WEP64 = 1,
@@ -1093,34 +1093,34 @@ namespace WTU_Field
                 case (uint)AuthType.OPEN:
                     {
                         titles.Add(Properties.Resources.NO_ENCRIPTION);
-                        titles.Add(EncrpytType.WEP64.ToString());
-                        titles.Add(EncrpytType.WEP128.ToString());
-                        indexies.Add((uint)EncrpytType.NONE);
-                        indexies.Add((uint)EncrpytType.WEP64);
-                        indexies.Add((uint)EncrpytType.WEP128);
+                        titles.Add(EncryptType.WEP64.ToString());
+                        titles.Add(EncryptType.WEP128.ToString());
+                        indexies.Add((uint)EncryptType.NONE);
+                        indexies.Add((uint)EncryptType.WEP64);
+                        indexies.Add((uint)EncryptType.WEP128);
                     }
                     break;
                 case (uint)AuthType.COMMONKEY:
                     {
                         comboBoxKeyIndex.Enabled = true;
-                        titles.Add(EncrpytType.WEP64.ToString());
-                        titles.Add(EncrpytType.WEP128.ToString());
-                        indexies.Add((uint)EncrpytType.WEP64);
-                        indexies.Add((uint)EncrpytType.WEP128);
+                        titles.Add(EncryptType.WEP64.ToString());
+                        titles.Add(EncryptType.WEP128.ToString());
+                        indexies.Add((uint)EncryptType.WEP64);
+                        indexies.Add((uint)EncryptType.WEP128);
                     }
                     break;
                 case (uint)AuthType.WPA_PSK:
                     {
-                        titles.Add(EncrpytType.TKIP.ToString());
-                        titles.Add(EncrpytType.AES.ToString());
-                        indexies.Add((uint)EncrpytType.TKIP);
-                        indexies.Add((uint)EncrpytType.AES);
+                        titles.Add(EncryptType.TKIP.ToString());
+                        titles.Add(EncryptType.AES.ToString());
+                        indexies.Add((uint)EncryptType.TKIP);
+                        indexies.Add((uint)EncryptType.AES);
                     }
                     break;
                 case (uint)AuthType.WPA2_PSK:
                     {
-                        titles.Add(EncrpytType.AES.ToString());
-                        indexies.Add((uint)EncrpytType.AES);
+                        titles.Add(EncryptType.AES.ToString());
+                        indexies.Add((uint)EncryptType.AES);
                     }
                     break;
                 case (uint)AuthType.EAP: // not support
@@ -1154,22 +1154,22 @@ namespace WTU_Field
             textBoxEncryptKey.Enabled = true;
             switch(index)
             {
-                case (uint)EncrpytType.NONE:
+                case (uint)EncryptType.NONE:
                     textBoxEncryptKey.Enabled = false;
                     textBoxEncryptKey.Text = "";
                     break;
-                case (uint)EncrpytType.WEP64:
+                case (uint)EncryptType.WEP64:
                     textBoxEncryptKey.MaxLength = 5;
                     if(textBoxEncryptKey.Text.Length>5)
                     {
                          textBoxEncryptKey.Text = textBoxEncryptKey.Text.Substring(0, 5);
                     }
                     break;
-                case (uint)EncrpytType.WEP128:
+                case (uint)EncryptType.WEP128:
                     textBoxEncryptKey.MaxLength = 13;
                     break;
-                case (uint)EncrpytType.TKIP:
-                case (uint)EncrpytType.AES:
+                case (uint)EncryptType.TKIP:
+                case (uint)EncryptType.AES:
                     textBoxEncryptKey.MaxLength = 63;
                     break;
             }
@@ -1179,7 +1179,7 @@ namespace WTU_Field
             } else {
                 comboBoxKeyIndex.Enabled = false;
             }
-            validationEncrpytKey();
+            validationEncryptKey();
         }
 
         private void textBoxSSID_KeyPress(object sender, KeyPressEventArgs e)
@@ -1215,7 +1215,7 @@ namespace WTU_Field
 
         private void textBoxEncryptKey_TextChanged(object sender, EventArgs e)
         {
-            validationEncrpytKey();
+            validationEncryptKey();
         }
 
         private bool validationSSID()
@@ -1249,12 +1249,12 @@ namespace WTU_Field
             return true;
         }
 
-        private bool validationEncrpytKey()
+        private bool validationEncryptKey()
         {
             try
             {
                 uint i = (uint)comboBoxEncrypt.SelectedValue;
-                if (textBoxEncryptKey.Enabled == false || i == (uint)EncrpytType.NONE)
+                if (textBoxEncryptKey.Enabled == false || i == (uint)EncryptType.NONE)
                 {
                     errorProvider3.SetError(this.textBoxEncryptKey, "");
                     return true;
@@ -1275,7 +1275,7 @@ namespace WTU_Field
 
                 switch(i)
                 {
-                    case (uint)EncrpytType.WEP64:
+                    case (uint)EncryptType.WEP64:
                         {
                             if(ns != 5)
                             {
@@ -1288,7 +1288,7 @@ namespace WTU_Field
                                 break;
                             }
                         }
-                    case (uint)EncrpytType.WEP128:
+                    case (uint)EncryptType.WEP128:
                         {
                             if(ns != 13)
                             {
@@ -1299,8 +1299,8 @@ namespace WTU_Field
                                 break;
                             }
                         }
-                    case (uint)EncrpytType.TKIP:
-                    case (uint)EncrpytType.AES:
+                    case (uint)EncryptType.TKIP:
+                    case (uint)EncryptType.AES:
                         {
                             if(ns < 8 || 63 < ns) 
                             {

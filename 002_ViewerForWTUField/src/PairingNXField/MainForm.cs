@@ -63,7 +63,7 @@ namespace WTU_Field
             var comboboxAuthData = authTitle.Select((value, index) => new {value, index});
             foreach (var d in comboboxAuthData) {
                 var row = authTable.NewRow();
-                row["index"] = authIndex[(int)d.index];
+                row["index"] = authIndex[d.index];
                 row["title"] = d.value;
                 authTable.Rows.Add(row);
             }
@@ -451,16 +451,16 @@ namespace WTU_Field
                             this.buttonDeleteProfile.Enabled = (controlProfileIndexies != null && controlProfileIndexies.Count > 0);
 
                             // buttonの利用可能状態に応じてボタンの色を変更
-                            Color cc0 = Color.Gray;
-                            Color cc1 = Color.Gainsboro;
-                            Color fc0 = Color.White;
-                            Color fc1 = Color.LightGray;
-                            this.buttonNewProfile.BackColor = this.buttonNewProfile.Enabled ? cc0: cc1;
-                            this.buttonNewProfile.ForeColor = this.buttonNewProfile.Enabled ? fc0 : fc1;
-                            this.buttonEditProfile.BackColor = this.buttonEditProfile.Enabled? cc0:cc1;
-                            this.buttonEditProfile.ForeColor = this.buttonEditProfile.Enabled? fc0:fc1;
-                            this.buttonDeleteProfile.BackColor = this.buttonDeleteProfile.Enabled? cc0:cc1;
-                            this.buttonDeleteProfile.ForeColor = this.buttonDeleteProfile.Enabled? fc0:fc1;
+                            Color enabledBackColor = Color.Gray;
+                            Color disabledBackColor = Color.Gainsboro;
+                            Color enabledForeColor = Color.White;
+                            Color disabledForeColor = Color.LightGray;
+                            this.buttonNewProfile.BackColor = this.buttonNewProfile.Enabled ? enabledBackColor: disabledBackColor;
+                            this.buttonNewProfile.ForeColor = this.buttonNewProfile.Enabled ? enabledForeColor : disabledForeColor;
+                            this.buttonEditProfile.BackColor = this.buttonEditProfile.Enabled? enabledBackColor:disabledBackColor;
+                            this.buttonEditProfile.ForeColor = this.buttonEditProfile.Enabled? enabledForeColor:disabledForeColor;
+                            this.buttonDeleteProfile.BackColor = this.buttonDeleteProfile.Enabled? enabledBackColor:disabledBackColor;
+                            this.buttonDeleteProfile.ForeColor = this.buttonDeleteProfile.Enabled? enabledForeColor:disabledForeColor;
                         }
 
                         break;
@@ -668,7 +668,7 @@ namespace WTU_Field
 
             MSTRUCT_WS_PROFILE profile = info.Profiles[(int)(uint)this.comboBoxProfile.SelectedValue];
             this.ipAddressBoxHost.SetIpAddressValue(profile.dwIpAddress);
-            this.ipAddressBoxSubnet.SetSubnetmask((uint)profile.bSubnetMaskLen);
+            this.ipAddressBoxSubnet.SetSubnetmask(profile.bSubnetMaskLen);
             this.ipAddressBoxDns.SetIpAddressValue(profile.dwDnsIpAddr);
             this.ipAddressBoxDefGw.SetIpAddressValue(profile.dwGatewayIpAddr);
 
@@ -703,9 +703,9 @@ namespace WTU_Field
         private void buttonBackToPage_Click(object sender, EventArgs e)
         {
             int tabIndex = this.tabControlEx1.SelectedIndex;
-            if (tabIndex <= 1) return;
+            if (tabIndex <= (int)TabPageType.SelectLanType) return;
 
-            TabPageType t = (TabPageType)Enum.ToObject(typeof(TabPageType), tabIndex);
+            TabPageType t = (TabPageType)tabIndex;
             switch (t)
             {
                 case TabPageType.SelectOp:
@@ -1044,7 +1044,7 @@ namespace WTU_Field
             }
             else
             {
-                profile.bTcpIpFlag = 0x01;
+                profile.bTcpIpFlag = DHCP;
             }
 
             MSTRUCT_WS_PAIR addPair;
@@ -1173,7 +1173,7 @@ namespace WTU_Field
                     textBoxEncryptKey.MaxLength = 63;
                     break;
             }
-            if(index == 1 || index == 2)
+            if(index == (uint)EncryptType.WEP64 || index == (uint)EncryptType.WEP128)
             {
                 comboBoxKeyIndex.Enabled = true;
             } else {

@@ -183,7 +183,6 @@ namespace NXFieldForm.Tests
                     Assert.True(wizard.Find<RadioButton>("radioButtonFixedIP").Checked);
                     Assert.True(wizard.Find<IpAddressBox>("ipAddressBoxHost").GetIpAddressValue(ref host));
                     Assert.Equal(0x0A000009u, host);
-                    wizard.Find<RadioButton>("radioButtonFixedIP").Checked = true;
                     wizard.TypeAddress("ipAddressBoxHost", "10.0.0.5");
                     wizard.TypeAddress("ipAddressBoxSubnet", "255.0.0.0");
                     wizard.Click("buttonIpSetting");
